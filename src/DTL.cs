@@ -7,8 +7,6 @@ using System.Runtime.CompilerServices;
 using Microsoft.CSharp.RuntimeBinder;
 using System.Drawing.Printing;
 using GrapeCity.ActiveReports;
-using GrapeCity.ActiveReports.Controls;
-using GrapeCity.ActiveReports.Extensibility.Rendering;
 namespace ARDemo
 {
 	public class DTL : GrapeCity.ActiveReports.SectionReport
