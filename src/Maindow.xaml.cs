@@ -39,7 +39,7 @@ namespace ARDemo
         //生成明细
         private void Button_Click_3(object sender, RoutedEventArgs e)
         {
-            // Each ticked box adds one {项目, 标题} pair, taken from its Tag and Content, in the order
+            // Each ticked box adds one {mc, datafield} pair, taken from its Content and Tag, in the order
             // the boxes sit in wp_ckb; unticked boxes and non-CheckBox children are skipped.
             List<object> lstTitle = new List<object>();
             foreach (var child in wp_ckb.Children)
@@ -49,7 +49,7 @@ namespace ARDemo
                 // indeterminate (null) state.
                 if (tmp is CheckBox && tmp.IsChecked == true)
                 {
-                    lstTitle.Add(new { 项目 = tmp.Tag.ToString(), 标题 = tmp.Content.ToString() });
+                    lstTitle.Add(new { mc = tmp.Content.ToString(), datafield = tmp.Tag.ToString() });
                 }
             }
             // Keeping the report in rpt lets the Excel export reuse the last generated detail; an
