@@ -46,8 +46,8 @@ namespace ARDemo
 			{
 				// Splits the full print width evenly across the columns; with 4 definitions and
 				// 10.90158 in, each column is about 2.725 in wide.
-				float th_width = this.PrintWidth/(float)Tags.Count;
-				float xystart = 0F;
+				float th_width = this.PrintWidth/Tags.Count;
+				float left = 0F;
 				for (i = 0; i < Tags.Count; i++)
 				{
 					GrapeCity.ActiveReports.SectionReportModel.TextBox th = new GrapeCity.ActiveReports.SectionReportModel.TextBox();
@@ -55,7 +55,7 @@ namespace ARDemo
 					th.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
 					th.Border.TopStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
 					th.Height = 0.2755905F;
-					th.Left = xystart;
+					th.Left = left;
 					th.Name = "thead" + (i + 1);
 					th.Style = "font-size: 12pt; ddo-char-set: 1; vertical-align: bottom; font-weight:bold;";
 					// Each column definition must expose members named mc (header text) and
@@ -70,7 +70,7 @@ namespace ARDemo
 		            tb.Border.BottomStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
 		            tb.Border.LeftStyle = GrapeCity.ActiveReports.BorderLineStyle.Solid;
 		            tb.Height = 0.2755905F;
-		            tb.Left = xystart;
+		            tb.Left = left;
 		            tb.Name = "tbody" + (i + 1);
 		            tb.Style = "font-size: 12pt; ddo-char-set: 1; vertical-align: bottom;";
 		            tb.Top = 0F;
@@ -96,7 +96,7 @@ namespace ARDemo
 		            
 		            // Advances the left edge so header and body cells of the same column stay
 		            // aligned.
-		            xystart += th_width;
+		            left += th_width;
 
 				}
 			}
