@@ -44,12 +44,12 @@ namespace ARDemo
             List<object> lstTitle = new List<object>();
             foreach (var child in wp_ckb.Children)
             {
-                var tmp = child as CheckBox;
+                var checkBox = child as CheckBox;
                 // IsChecked is a nullable bool, so comparing to true also rejects the
                 // indeterminate (null) state.
-                if (tmp is CheckBox && tmp.IsChecked == true)
+                if (checkBox != null && checkBox.IsChecked == true)
                 {
-                    lstTitle.Add(new { mc = tmp.Content.ToString(), datafield = tmp.Tag.ToString() });
+                    lstTitle.Add(new { mc = checkBox.Content.ToString(), datafield = checkBox.Tag.ToString() });
                 }
             }
             // Keeping the report in rpt lets the Excel export reuse the last generated detail; an
