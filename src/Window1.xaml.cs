@@ -13,7 +13,7 @@ namespace ARDemo
             InitializeComponent();
             // Loads the report file by a relative path, so it resolves against the process working
             // directory at run time.
-            Webviewer.LoadDocument("CF.rdlx");
+            viewer.LoadDocument("CF.rdlx");
 
         }
     }
